@@ -49,4 +49,39 @@ public class GameDataTests
         AssertDefaults(room.customProperties);
         Assert.Equal("T", merged[Constants.customsProperties[1]]);
     }
+
+    [Fact]
+    public void PlayersJoinAndAreCleared()
+    {
+        MyGameData.instance.Reset();
+        MyBotPlayer master = new MyBotPlayer { ID = 1, name = "Ann", isMasterClient = true };
+        MyBotPlayer bob = new MyBotPlayer { ID = 2, name = "Bob" };
+        MyBotPlayer cid = new MyBotPlayer { ID = 3, name = "Cid" };
+        MyGameData.instance.PerformMyNetworkPlayerAddedEvent(master);
+        MyGameData.instance.PerformMyNetworkPlayerAddedEvent(bob);
+        MyGameData.instance.PerformMyNetworkPlayerAddedEvent(cid);
+        Assert.Equal(new MyNetworkPlayer[] { master, bob, cid }, BotNetwork.playerList);
+        Assert.Equal(new MyNetworkPlayer[] { bob, cid }, BotNetwork.otherPlayers);
+        MyRoom room = BotNetwork.room;
+        MyGameData.instance.Reset();
+        Assert.Empty(BotNetwork.playerList);
+        Assert.Empty(BotNetwork.otherPlayers);
+        Assert.Same(room, BotNetwork.room);
+    }
+
+    [Fact]
+    public void BotNetworkReadsAssignedRoom()
+    {
+        MyRoom old = BotNetwork.gameData.room;
+        MyRoom assigned = new MyRoom("other");
+        try
+        {
+            BotNetwork.gameData.room = assigned;
+            Assert.Same(assigned, BotNetwork.room);
+        }
+        finally
+        {
+            BotNetwork.gameData.room = old;
+        }
+    }
 }
