@@ -21,7 +21,7 @@ namespace Privevio
             options.maxPlayers = Convert.ToByte(ConnectionManager.spm_bot_exclusive_limit - 1);
             room = new MyRoom(string.Empty, options);
             // Subscribed here, so the event always has a handler and Invoke below never sees null.
-            MyNetworkPlayerAddedEvent += new MyNetworkPlayerAdded(OnMyNetworkPlayerAdded);
+            MyNetworkPlayerAddedEvent += OnMyNetworkPlayerAdded;
         }
 
         public static readonly MyGameData instance = new MyGameData();
