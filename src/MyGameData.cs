@@ -48,12 +48,6 @@ namespace Privevio
             {
                 _otherPlayerList.Add(player);
             }
-            string debug = "---";
-            foreach(MyNetworkPlayer p in _playerList)
-            {
-                debug += p.name + ",";
-            }
-            debug += "---";
         }
 
         public void PerformMyNetworkPlayerAddedEvent(MyNetworkPlayer player)
